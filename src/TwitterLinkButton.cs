@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class TwitterLinkButton : MonoBehaviour
+{
+	public TwitterLinkButton()
+	{
+	}
+
+	/// <summary>
+	/// Runs only on a click released over this object's collider.
+	/// </summary>
+	public void OnMouseUp()
+	{
+		Application.LoadLevel("Twitter");
+	}
+}
