@@ -35,8 +35,8 @@ public class SlowMo : MonoBehaviour
 		if (currentSlowMo > slowTimeAllowed)
 		{
 			currentSlowMo = 0;
-			// fixedDeltaTime is not restored here and stays at its slow value.
 			Time.timeScale = 1f;
+			Time.fixedDeltaTime = 0.02f;
 		}
 	}
 }
