@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using UnityEngine;
-using System.Collections.Generic;
 
 [Serializable]
 public class Explosion : MonoBehaviour
@@ -28,10 +27,9 @@ public class Explosion : MonoBehaviour
 		Vector3 explosionPosition = transform.position;
 		Collider[] colliders = Physics.OverlapSphere(explosionPosition, explosionRadius);
 		int i = 0;
-		Collider[] collidersArray = colliders;
-		while (i < collidersArray.Length)
+		while (i < colliders.Length)
 		{
-			Collider hit = collidersArray[i];
+			Collider hit = colliders[i];
 			Vector3 closestPoint = hit.ClosestPointOnBounds(explosionPosition);
 			float distance = Vector3.Distance(closestPoint, explosionPosition);
 			// Damage falls off linearly with distance to the collider's bounds, e.g. 2.5 of radius
@@ -43,16 +41,14 @@ public class Explosion : MonoBehaviour
 		}
 		colliders = Physics.OverlapSphere(explosionPosition, explosionRadius);
 		int j = 0;
-		Collider[] collidersArray1 = colliders;
-		int num = collidersArray1.Length;
-		while (j < num)
+		while (j < colliders.Length)
 		{
-			Collider hit1 = collidersArray1[j];
-			if (hit1.GetComponent<Rigidbody>())
+			Collider hit = colliders[j];
+			if (hit.GetComponent<Rigidbody>())
 			{
 				// The upward modifier of 3 lifts the force origin, so hit bodies get thrown upward
 				// as well as outward.
-				hit1.GetComponent<Rigidbody>().AddExplosionForce(explosionPower, explosionPosition, explosionRadius, 3f);
+				hit.GetComponent<Rigidbody>().AddExplosionForce(explosionPower, explosionPosition, explosionRadius, 3f);
 			}
 			j++;
 		}
