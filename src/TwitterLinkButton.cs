@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class TwitterLinkButton : MonoBehaviour
 {
-	public TwitterLinkButton()
-	{
-	}
-
 	/// <summary>
 	/// Runs only on a click released over this object's collider.
 	/// </summary>
